@@ -1,0 +1,41 @@
+using System;
+using UnityEngine;
+
+
+[Serializable]
+public class tolchok : MonoBehaviour
+{
+	public Transform ab;
+
+	public LayerMask tolcat;
+
+	public float groundRadius = 0.7f;
+
+	public GameObject Player;
+
+	public Animator anim;
+
+	private bool t0;
+
+	private bool t;
+
+	private bool t1;
+
+	public virtual	void  Update()
+	{
+		var a = true;
+		// t0 is true when any collider on the tolcat layers lies within groundRadius of ab.
+		t0 = ( bool )UnityEngine.Physics2D.OverlapCircle( ( ( Vector2 )ab.position ), groundRadius, ( int )tolcat );
+		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonL == a ) t = true ;
+		else  t = false ;
+		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonR == a ) t1 = true ;
+		else  t1 = false ;
+		// Each speed flag is set only while its button is held and t0 holds.
+		if ( t && t0 ) anim.SetBool( "Speed1", true ) ;
+		else  anim.SetBool( "Speed1", false ) ;
+		if ( t1 && t0 ) anim.SetBool( "Speed2", true ) ;
+		else  anim.SetBool( "Speed2", false ) ;
+
+	}
+	public virtual void Main() {}
+}
