@@ -1,0 +1,67 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts from an empty scene, empty PlayerPrefs and no touches, and builds the objects a scene would
+/// hold.
+/// </summary>
+public abstract class Scene
+{
+	protected Scene ()
+	{
+		Application.LoadLevel(0);
+		for (GameObject kept; (kept = GameObject.Find("GameObject") ?? GameObject.Find("OldGameMusic")) != null; )
+			GameObject.Destroy(kept);
+		PlayerPrefs.DeleteAll();
+		Input.touches = new Touch[0];
+		AudioListener.volume = 1;
+	}
+
+	protected static T Make<T> (string name = "object") where T : Component
+	{
+		return new GameObject(name).AddComponent<T>();
+	}
+
+	protected static void Frames (int count = 1)
+	{
+		for (int i = 0; i < count; i++)
+			Engine.Frame();
+	}
+
+	protected static void Touch (params float[] xs)
+	{
+		Input.touches = System.Array.ConvertAll(xs, x => new Touch { position = new Vector2(x, 5) });
+	}
+
+	/// <summary>
+	/// A screen button at x, 10 wide; a touch at x + 5 hits it.
+	/// </summary>
+	protected static GUITexture Button (float x)
+	{
+		GUITexture button = Make<GUITexture>("button");
+		button.pixelInset = new Rect(x, 0, 10, 10);
+		return button;
+	}
+
+	/// <summary>
+	/// A character with a collider and a body, standing on a ground object of layer 8, at the given x.
+	/// </summary>
+	protected static PlayerController Player (float x = 0)
+	{
+		PlayerController player = Make<PlayerController>("player");
+		player.gameObject.AddComponent<BoxCollider2D>();
+		player.gameObject.AddComponent<Rigidbody2D>();
+		player.groundCheck = player.transform;
+		player.groundRadius = 0.5f;
+		player.whatIsGround = 1 << 8;
+		player.maxSpeed = 5;
+		player.JumpSpeed = 10;
+		player.transform.position = new Vector3(x, 0, 0);
+		BoxCollider2D ground = Make<BoxCollider2D>("ground");
+		ground.gameObject.layer = 8;
+		ground.transform.position = new Vector3(x, -0.3f, 0);
+		return player;
+	}
+}
