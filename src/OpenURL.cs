@@ -6,11 +6,11 @@ public class OpenURL : UnityEngine.MonoBehaviour
 	public bool otziv;
 	
 	/// <summary>
-	/// Opens the store page only when full is set; otziv is not read here.
+	/// Opens the store page when full or otziv is set.
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		if (this.full)
+		if (this.full || this.otziv)
 		{
 			UnityEngine.Application.OpenURL("https://play.google.com/store/apps/details?id=com.EvroVel.SheepStory");
 		}

@@ -15,10 +15,7 @@ public class Rendering : UnityEngine.MonoBehaviour
 	
 	public float i;
 	
-	/// <summary>
-	/// Lowercase start is not a Unity message, so this runs only if called directly.
-	/// </summary>
-	public virtual void start()
+	public virtual void Start()
 	{
 		this.its.sortingOrder = this.render;
 		this.backward.SetActive(false);

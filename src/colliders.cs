@@ -17,7 +17,7 @@ public class colliders : MonoBehaviour
 
 	public Collider2D Season4;
 
-	public virtual	void  OnMouseDown2D()
+	public virtual	void  OnMouseDown()
 	{
 		// A Unity object tests true only when assigned and not destroyed. If both are set, the
 		// next2 block runs last and wins.
