@@ -12,8 +12,9 @@ public abstract class Scene
 	protected Scene ()
 	{
 		Application.LoadLevel(0);
-		for (GameObject kept; (kept = GameObject.Find("GameObject") ?? GameObject.Find("OldGameMusic")) != null; )
-			GameObject.Destroy(kept);
+		foreach (string name in new[] { "GameObject", "OldGameMusic", "kept" })
+			while (GameObject.Find(name))
+				GameObject.Destroy(GameObject.Find(name));
 		PlayerPrefs.DeleteAll();
 		Input.touches = new Touch[0];
 		AudioListener.volume = 1;
@@ -22,6 +23,13 @@ public abstract class Scene
 	protected static T Make<T> (string name = "object") where T : Component
 	{
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	protected static GameObject Hidden ()
+	{
+		var hidden = new GameObject("hidden");
+		hidden.SetActive(false);
+		return hidden;
 	}
 
 	protected static void Frames (int count = 1)
