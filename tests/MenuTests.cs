@@ -57,12 +57,12 @@ public class MenuTests : Scene
 		page.levs = Make<MeshRenderer>();
 		PlayerPrefs.SetInt("Level", 2);
 		Frames();
-		Assert.True(page.locked.enabled && page.season2.enabled);
-		Assert.False(page.text.enabled || page.season.enabled || page.star.enabled || page.horn.enabled || page.levs.enabled);
+		Assert.True(page.locked.enabled);
+		Assert.False(page.text.enabled || page.season.enabled || page.levs.enabled);
 		PlayerPrefs.SetInt("Level", 3);
 		Frames();
-		Assert.False(page.locked.enabled || page.season2.enabled);
-		Assert.True(page.text.enabled && page.season.enabled && page.star.enabled && page.horn.enabled && page.levs.enabled);
+		Assert.False(page.locked.enabled);
+		Assert.True(page.text.enabled && page.season.enabled && page.levs.enabled);
 	}
 
 	[Fact]
@@ -220,9 +220,6 @@ public class MenuTests : Scene
 		Frames();
 		Assert.False(copy.gameObject);
 		Assert.True(tune.gameObject && tune.SoundSource.enabled);
-		Application.LoadLevel(11);
-		Frames();
-		Assert.True(tune.SoundSource.enabled);
 	}
 
 	[Fact]

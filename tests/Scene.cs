@@ -3,10 +3,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts from an empty scene, empty PlayerPrefs and no touches, and builds the objects a scene would
-/// hold.
-/// </summary>
+// Each test starts from an empty scene, empty PlayerPrefs and no touches, and builds what a scene would hold.
 public abstract class Scene
 {
 	protected Scene ()
@@ -43,9 +40,7 @@ public abstract class Scene
 		Input.touches = System.Array.ConvertAll(xs, x => new Touch { position = new Vector2(x, 5) });
 	}
 
-	/// <summary>
-	/// A screen button at x, 10 wide; a touch at x + 5 hits it.
-	/// </summary>
+	// A screen button at x, 10 wide: a touch at x + 5 hits it.
 	protected static GUITexture Button (float x)
 	{
 		GUITexture button = Make<GUITexture>("button");
@@ -53,14 +48,15 @@ public abstract class Scene
 		return button;
 	}
 
-	/// <summary>
-	/// A character with a collider and a body, standing on a ground object of layer 8, at the given x.
-	/// </summary>
+	// A character at x on a ground of layer 8, with its left, right and jump buttons at 0, 20 and 40.
 	protected static PlayerController Player (float x = 0)
 	{
 		PlayerController player = Make<PlayerController>("player");
 		player.gameObject.AddComponent<BoxCollider2D>();
 		player.gameObject.AddComponent<Rigidbody2D>();
+		player.guiLeft = Button(0);
+		player.guiRight = Button(20);
+		player.jumpButton = Button(40);
 		player.groundCheck = player.transform;
 		player.groundRadius = 0.5f;
 		player.whatIsGround = 1 << 8;
