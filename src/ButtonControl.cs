@@ -32,7 +32,7 @@ using UnityEngine;
 			GetComponent<SpriteRenderer>().enabled = false;
 			GetComponent<BoxCollider2D>().enabled = false;
 			y = Mathf.Lerp(transform.position.y,-4, speed * Time.deltaTime);
-			y = Mathf.Clamp(y,maxXAndY.y,minXAndY.y);
+			y = Mathf.Clamp(y,minXAndY.y,maxXAndY.y);
 			transform.position = new Vector3(transform.position.x,y,transform.position.z);
 
 

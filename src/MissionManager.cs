@@ -154,7 +154,7 @@ using System.Collections;
 
 
 		// Exit clears each flag, so all three players must be inside together to win.
-		if (p1 == trye && p2 ==trye && p3 == trye) {
+		if (p1 == trye && p2 ==trye && p3 == trye && !end) {
 		
 
 			audio.clip = Win[Random.Range(0,Win.Length)];

@@ -42,7 +42,7 @@ public class StopSound : UnityEngine.MonoBehaviour
 		else
 		{
 			this.enabl = false;
-			UnityEngine.AudioListener.volume = 100F;
+			UnityEngine.AudioListener.volume = 1F;
 		}
 	}
 	

@@ -191,7 +191,7 @@ public class MenuTests : Scene
 		Assert.False(sound.DisabledB.enabled);
 		sound.gameObject.SendMessage("OnMouseDown");
 		Frames();
-		Assert.True(AudioListener.volume > 0);
+		Assert.Equal(1, AudioListener.volume);
 		Assert.False(sound.EnabledB.enabled);
 		Assert.True(sound.DisabledB.enabled);
 	}

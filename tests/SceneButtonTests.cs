@@ -66,6 +66,6 @@ public class SceneButtonTests : Scene
 		pause.gameObject.SendMessage("OnMouseDown");
 		Frames();
 		Assert.False(pause.enabl || sprite.enabled || panel.GetComponent<BoxCollider2D>().enabled);
-		Assert.Equal(10, panel.transform.position.y);
+		Assert.InRange(panel.transform.position.y, -4, 9);
 	}
 }
