@@ -14,13 +14,11 @@ using UnityEngine;
 
 	public	void	Update ()
 	{
-		bool activ = true;
 		float y = transform.position.y;
-		float x = transform.position.x;
 		
 		// While the Restart flag is set, the object is shown and slides toward y = -4 within the
 		// limits.
-		if (Button.GetComponent<Restart>().enabl == activ) {
+		if (Button.GetComponent<Restart>().enabl) {
 			GetComponent<SpriteRenderer>().enabled = true;
 			GetComponent<BoxCollider2D>().enabled = true;
 			y = Mathf.Lerp(transform.position.y, -4, speed * Time.deltaTime);

@@ -81,9 +81,8 @@ if(PlayerPrefs.GetInt("LevelStar" + h ) >= 1)
 	/// </summary>
 	public	void	Update ()
 	{
-		bool true1 = true;
 		
-		if (LockLev == true1) {
+		if (LockLev) {
 
 
 						NumMan.SetActive(false);

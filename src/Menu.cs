@@ -14,17 +14,14 @@ using UnityEngine;
 
 	public	void	Update ()
 	{
-		bool manyp = true;
 		float y = transform.position.y;
-		float x = transform.position.x;
-		float p2y = 1;
 		
 		// Once the mission ends, the menu slides toward y = 1; the clamp keeps it within limits
 		// either way.
-		if (MenuManager.GetComponent<MissionManager>().end == manyp) {
+		if (MenuManager.GetComponent<MissionManager>().end) {
 
 
-			y = Mathf.Lerp(transform.position.y, p2y, speed * Time.deltaTime);	
+			y = Mathf.Lerp(transform.position.y, 1, speed * Time.deltaTime);	
 		}
 		
 		

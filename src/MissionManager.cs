@@ -62,7 +62,6 @@ using System.Collections;
 	
 	public	void	Update ()
 	{
-		bool yok1 = true;
 				if (p1) {
 						OK1.enabled = true;
 				} else {
@@ -99,7 +98,7 @@ using System.Collections;
 		string minutesout2 = string.Format("{0:0}:{1:00}",Mathf.Floor(minutes2),seconds2);
 
 		// Elapsed time counts up and the countdown counts down; both stop once the level is won.
-		if (IncreaseTime == yok1) {
+		if (IncreaseTime) {
 			timer += Time.deltaTime;
 			timer2 -= Time.deltaTime;
 				}
@@ -126,7 +125,6 @@ using System.Collections;
 	/// </summary>
 	public	IEnumerator OnTriggerEnter2D ( Collider2D other   )
 	{
-		bool trye = true;
 		if (other == Player1)
 
 		{
@@ -154,7 +152,7 @@ using System.Collections;
 
 
 		// Exit clears each flag, so all three players must be inside together to win.
-		if (p1 == trye && p2 ==trye && p3 == trye && !end) {
+		if (p1 && p2 && p3 && !end) {
 		
 
 			audio.clip = Win[Random.Range(0,Win.Length)];

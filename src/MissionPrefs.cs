@@ -31,7 +31,6 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		var hss = true;
 		if (MaxStar == 1)
 		{
 			if (!(timeT >= 4))
@@ -67,7 +66,7 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 		}
 		// Once the mission ends, one star is given for finishing and one more if timer2 is still
 		// above -0.9; the flags keep each from being added twice.
-		if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end == hss)
+		if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
 		{
 			timeT -= UnityEngine.Time.deltaTime;
 			if (!star2)
@@ -89,7 +88,7 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 		// leaves saved values as they are.
 		if (UnityEngine.PlayerPrefs.GetInt("Level") < levelLock)
 		{
-			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end == hss)
+			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
 			{
 				UnityEngine.PlayerPrefs.SetInt("Level", levelLock);
 			}
@@ -98,7 +97,7 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 		var i = UnityEngine.PlayerPrefs.GetInt((Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level) as string));
 		if (i < MaxStar)
 		{
-			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end == hss)
+			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
 			{
 				UnityEngine.PlayerPrefs.SetInt((Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level) as string), MaxStar);
 				UnityEngine.PlayerPrefs.Save();

@@ -18,8 +18,7 @@ public class PD : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		var hss = true;
-		if (this.player.isGrounded == hss)
+		if (this.player.isGrounded)
 		{
 			this.Grounded = true;
 		}

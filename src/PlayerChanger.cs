@@ -87,8 +87,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void OnMouseDown()
 	{
-		var hss = true;
-		if (this.isPlayer1 == hss)
+		if (this.isPlayer1)
 		{
 			// many1 on the manager is the shared record of the active character; Update reads it
 			// to move the indicator.
@@ -112,7 +111,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
 			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
 		}
-		if (this.isPlayer2 == hss)
+		if (this.isPlayer2)
 		{
 			// Same wiring as above with player 2 holding the live buttons.
 			this.Manager.many1 = 2;
@@ -135,7 +134,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
 			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
 		}
-		if (this.isPlayer3 == hss)
+		if (this.isPlayer3)
 		{
 			// Same wiring with player 3 holding the live buttons; here the sound plays before the
 			// rewiring.
@@ -167,7 +166,6 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		var hss = true;
 		if (this.Manager.many1 == 1)
 		{
 			this.pt2 = false;
@@ -188,7 +186,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 		}
 		// The indicator sprite is hidden while the manager's p1 flag is set, independent of which
 		// character is active.
-		if (this.Manager.p1 == hss)
+		if (this.Manager.p1)
 		{
 			((UnityEngine.SpriteRenderer)this.isP1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
 		}
@@ -204,7 +202,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 			this.isP3.SetActive(false);
 			this.isP1.SetActive(true);
 		}
-		if (this.Manager.p2 == hss)
+		if (this.Manager.p2)
 		{
 			((UnityEngine.SpriteRenderer)this.isP2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
 		}
@@ -218,7 +216,7 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 			this.isP3.SetActive(false);
 			this.isP2.SetActive(true);
 		}
-		if (this.Manager.p3 == hss)
+		if (this.Manager.p3)
 		{
 			((UnityEngine.SpriteRenderer)this.isP3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
 		}

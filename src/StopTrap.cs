@@ -12,8 +12,7 @@ public class StopTrap : UnityEngine.MonoBehaviour
 	{
 		this.trap1.SetActive(true);
 		this.trap.SetActive(false);
-		var tyu = ((Trap)this.trap.GetComponent(typeof(Trap)));
-		UnityEngine.Object.Destroy(tyu);
+		UnityEngine.Object.Destroy(((Trap)this.trap.GetComponent(typeof(Trap))));
 		((StopTrap)this.trap.GetComponent(typeof(StopTrap))).enabled = true;
 	}
 	

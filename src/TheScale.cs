@@ -11,7 +11,6 @@ public class TheScale : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		var hss = true;
 		if (!this.player.isFacingRight)
 		{
 			if (this.isFac)
@@ -19,7 +18,7 @@ public class TheScale : UnityEngine.MonoBehaviour
 				this.Flip();
 			}
 		}
-		if (this.player.isFacingRight == hss)
+		if (this.player.isFacingRight)
 		{
 			if (!this.isFac)
 			{

@@ -37,26 +37,24 @@ public class ldina : MonoBehaviour
 
 	public virtual	void  OnTriggerEnter2D( Collider2D other  )
 	{
-		var a = true;
 		// A hit of 100 or more empties the full hp in one go.
 		if ( other == ( ( BoxCollider2D )player1.GetComponent( typeof( BoxCollider2D ) ) ) ) hp -= 100;
 		// Worked example: player2 entering alone takes hp from 100 to 75 and shows ice1. With WD
 		// true it also loses 100 more on the same entry.
 		if ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) hp -= 25;
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
+		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
 	}
 
 public virtual	void  OnTriggerStay2D( Collider2D other  )
 	{
-		var a = true;
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
-		if ( ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD == a ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
-		if ( ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD == a ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD == a ) ) hp -= 100;
+		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
 		// Applied on every physics step: with TD true, 100 falls to 75 after five steps.
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD == a ) ) hp -= ( 5 );
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD == a ) ) hp -= 5;
+		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD ) ) hp -= ( 5 );
+		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD ) ) hp -= 5;
 	}
 	public virtual void Main() {}
 }

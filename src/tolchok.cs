@@ -23,12 +23,11 @@ public class tolchok : MonoBehaviour
 
 	public virtual	void  Update()
 	{
-		var a = true;
 		// t0 is true when any collider on the tolcat layers lies within groundRadius of ab.
 		t0 = ( bool )UnityEngine.Physics2D.OverlapCircle( ( ( Vector2 )ab.position ), groundRadius, ( int )tolcat );
-		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonL == a ) t = true ;
+		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonL ) t = true ;
 		else  t = false ;
-		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonR == a ) t1 = true ;
+		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonR ) t1 = true ;
 		else  t1 = false ;
 		// Each speed flag is set only while its button is held and t0 holds.
 		if ( t && t0 ) anim.SetBool( "Speed1", true ) ;
