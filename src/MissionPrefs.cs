@@ -66,7 +66,7 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 		}
 		// Once the mission ends, one star is given for finishing and one more if timer2 is still
 		// above -0.9; the flags keep each from being added twice.
-		if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
+		if (this.gameObject.GetComponent<MissionManager>().end)
 		{
 			timeT -= UnityEngine.Time.deltaTime;
 			if (!star2)
@@ -74,7 +74,7 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 				MaxStar++;
 				star2 = true;
 			}
-			if (!(((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).timer2 <= -0.9f))
+			if (!(this.gameObject.GetComponent<MissionManager>().timer2 <= -0.9f))
 			{
 				if (!star1)
 				{
@@ -88,18 +88,18 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 		// leaves saved values as they are.
 		if (UnityEngine.PlayerPrefs.GetInt("Level") < levelLock)
 		{
-			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
+			if (this.gameObject.GetComponent<MissionManager>().end)
 			{
 				UnityEngine.PlayerPrefs.SetInt("Level", levelLock);
 			}
 		}
 		// Key is "LevelStar" followed by Level, so Level 3 reads and writes "LevelStar3".
-		var i = UnityEngine.PlayerPrefs.GetInt((Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level) as string));
+		var i = UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level));
 		if (i < MaxStar)
 		{
-			if (((MissionManager)this.gameObject.GetComponent(typeof(MissionManager))).end)
+			if (this.gameObject.GetComponent<MissionManager>().end)
 			{
-				UnityEngine.PlayerPrefs.SetInt((Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level) as string), MaxStar);
+				UnityEngine.PlayerPrefs.SetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level), MaxStar);
 				UnityEngine.PlayerPrefs.Save();
 			}
 		}

@@ -19,24 +19,24 @@ public class Object : UnityEngine.MonoBehaviour
 	{
 		if (other == this.Player1)
 		{
-			((UnityEngine.SpriteRenderer)this.it.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.BoxCollider2D)this.it.GetComponent(typeof(UnityEngine.BoxCollider2D))).enabled = false;
-			((UnityEngine.AudioSource)this.it.GetComponent(typeof(UnityEngine.AudioSource))).enabled = true;
-			((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar = ((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar + 1;
+			this.it.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.it.GetComponent<UnityEngine.BoxCollider2D>().enabled = false;
+			this.it.GetComponent<UnityEngine.AudioSource>().enabled = true;
+			this.Manager.GetComponent<MissionPrefs>().MaxStar = this.Manager.GetComponent<MissionPrefs>().MaxStar + 1;
 		}
 		if (other == this.Player2)
 		{
-			((UnityEngine.SpriteRenderer)this.it.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.BoxCollider2D)this.it.GetComponent(typeof(UnityEngine.BoxCollider2D))).enabled = false;
-			((UnityEngine.AudioSource)this.it.GetComponent(typeof(UnityEngine.AudioSource))).enabled = true;
-			((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar = ((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar + 1;
+			this.it.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.it.GetComponent<UnityEngine.BoxCollider2D>().enabled = false;
+			this.it.GetComponent<UnityEngine.AudioSource>().enabled = true;
+			this.Manager.GetComponent<MissionPrefs>().MaxStar = this.Manager.GetComponent<MissionPrefs>().MaxStar + 1;
 		}
 		if (other == this.Player3)
 		{
-			((UnityEngine.SpriteRenderer)this.it.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.BoxCollider2D)this.it.GetComponent(typeof(UnityEngine.BoxCollider2D))).enabled = false;
-			((UnityEngine.AudioSource)this.it.GetComponent(typeof(UnityEngine.AudioSource))).enabled = true;
-			((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar = ((MissionPrefs)this.Manager.GetComponent(typeof(MissionPrefs))).MaxStar + 1;
+			this.it.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.it.GetComponent<UnityEngine.BoxCollider2D>().enabled = false;
+			this.it.GetComponent<UnityEngine.AudioSource>().enabled = true;
+			this.Manager.GetComponent<MissionPrefs>().MaxStar = this.Manager.GetComponent<MissionPrefs>().MaxStar + 1;
 		}
 	}
 	

@@ -12,7 +12,7 @@ public class ObjectBoat : UnityEngine.MonoBehaviour
 	{
 		if (other == this.Boat1)
 		{
-			((Boat)this.its.GetComponent(typeof(Boat))).destroy1 = true;
+			this.its.GetComponent<Boat>().destroy1 = true;
 		}
 	}
 	

@@ -64,21 +64,21 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		this.isP3.SetActive(true);
-		((PlayerController)this.player1.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-		((PlayerController)this.player3.GetComponent(typeof(PlayerController))).jumpButton = this.Jump;
-		((PlayerController)this.player2.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-		((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-		((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiLeft = this.left;
-		((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-		((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-		((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiRight = this.right;
-		((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-		((UnityEngine.SpriteRenderer)this.EButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-		((UnityEngine.SpriteRenderer)this.EButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-		((UnityEngine.SpriteRenderer)this.EButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-		((UnityEngine.SpriteRenderer)this.DButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-		((UnityEngine.SpriteRenderer)this.DButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-		((UnityEngine.SpriteRenderer)this.DButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+		this.player1.GetComponent<PlayerController>().jumpButton = this.Fake2;
+		this.player3.GetComponent<PlayerController>().jumpButton = this.Jump;
+		this.player2.GetComponent<PlayerController>().jumpButton = this.Fake2;
+		this.player1.GetComponent<PlayerController>().guiLeft = this.Fake2;
+		this.player3.GetComponent<PlayerController>().guiLeft = this.left;
+		this.player2.GetComponent<PlayerController>().guiLeft = this.Fake2;
+		this.player1.GetComponent<PlayerController>().guiRight = this.Fake2;
+		this.player3.GetComponent<PlayerController>().guiRight = this.right;
+		this.player2.GetComponent<PlayerController>().guiRight = this.Fake2;
+		this.EButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+		this.EButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+		this.EButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+		this.DButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+		this.DButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+		this.DButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
 	}
 	
 	/// <summary>
@@ -92,71 +92,71 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 			// many1 on the manager is the shared record of the active character; Update reads it
 			// to move the indicator.
 			this.Manager.many1 = 1;
-			((CameraFollow)this.camera1.GetComponent(typeof(CameraFollow))).numofp = 1;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).jumpButton = this.Jump;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiLeft = this.left;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiRight = this.right;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((UnityEngine.SpriteRenderer)this.DButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.DButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.DButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.EButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.EButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.EButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
+			this.camera1.GetComponent<CameraFollow>().numofp = 1;
+			this.player1.GetComponent<PlayerController>().jumpButton = this.Jump;
+			this.player2.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player3.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player1.GetComponent<PlayerController>().guiLeft = this.left;
+			this.player2.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player3.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player1.GetComponent<PlayerController>().guiRight = this.right;
+			this.player2.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.player3.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.DButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.DButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.DButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.EButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.EButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.EButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.GetComponent<UnityEngine.AudioSource>().clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 		}
 		if (this.isPlayer2)
 		{
 			// Same wiring as above with player 2 holding the live buttons.
 			this.Manager.many1 = 2;
-			((CameraFollow)this.camera1.GetComponent(typeof(CameraFollow))).numofp = 2;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).jumpButton = this.Jump;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiLeft = this.left;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiRight = this.right;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((UnityEngine.SpriteRenderer)this.DButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.DButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.DButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.EButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.EButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.EButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
+			this.camera1.GetComponent<CameraFollow>().numofp = 2;
+			this.player1.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player2.GetComponent<PlayerController>().jumpButton = this.Jump;
+			this.player3.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player1.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player2.GetComponent<PlayerController>().guiLeft = this.left;
+			this.player3.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player1.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.player2.GetComponent<PlayerController>().guiRight = this.right;
+			this.player3.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.DButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.DButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.DButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.EButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.EButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.EButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.GetComponent<UnityEngine.AudioSource>().clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 		}
 		if (this.isPlayer3)
 		{
 			// Same wiring with player 3 holding the live buttons; here the sound plays before the
 			// rewiring.
 			this.Manager.many1 = 3;
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
-			((UnityEngine.AudioSource)this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
-			((CameraFollow)this.camera1.GetComponent(typeof(CameraFollow))).numofp = 3;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).jumpButton = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).jumpButton = this.Jump;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiLeft = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiLeft = this.left;
-			((PlayerController)this.player1.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((PlayerController)this.player2.GetComponent(typeof(PlayerController))).guiRight = this.Fake2;
-			((PlayerController)this.player3.GetComponent(typeof(PlayerController))).guiRight = this.right;
-			((UnityEngine.SpriteRenderer)this.DButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.DButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
-			((UnityEngine.SpriteRenderer)this.DButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.EButton1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.EButton2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-			((UnityEngine.SpriteRenderer)this.EButton3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+			this.GetComponent<UnityEngine.AudioSource>().clip = this.Playeraudio[UnityEngine.Random.Range(0, UnityScript.Lang.Extensions.get_length(this.Playeraudio))];
+			this.GetComponent<UnityEngine.AudioSource>().Play();
+			this.camera1.GetComponent<CameraFollow>().numofp = 3;
+			this.player1.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player2.GetComponent<PlayerController>().jumpButton = this.Fake2;
+			this.player3.GetComponent<PlayerController>().jumpButton = this.Jump;
+			this.player1.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player2.GetComponent<PlayerController>().guiLeft = this.Fake2;
+			this.player3.GetComponent<PlayerController>().guiLeft = this.left;
+			this.player1.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.player2.GetComponent<PlayerController>().guiRight = this.Fake2;
+			this.player3.GetComponent<PlayerController>().guiRight = this.right;
+			this.DButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.DButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
+			this.DButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.EButton1.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.EButton2.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+			this.EButton3.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
 		}
 	}
 	
@@ -188,11 +188,11 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 		// character is active.
 		if (this.Manager.p1)
 		{
-			((UnityEngine.SpriteRenderer)this.isP1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
+			this.isP1.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
 		}
 		else
 		{
-			((UnityEngine.SpriteRenderer)this.isP1.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+			this.isP1.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
 		}
 		// This must run after the sprite toggles above only for visibility; SetActive and the
 		// renderer's enabled flag are separate.
@@ -204,11 +204,11 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 		}
 		if (this.Manager.p2)
 		{
-			((UnityEngine.SpriteRenderer)this.isP2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
+			this.isP2.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
 		}
 		else
 		{
-			((UnityEngine.SpriteRenderer)this.isP2.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+			this.isP2.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
 		}
 		if (this.pt2)
 		{
@@ -218,11 +218,11 @@ public class PlayerChanger : UnityEngine.MonoBehaviour
 		}
 		if (this.Manager.p3)
 		{
-			((UnityEngine.SpriteRenderer)this.isP3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
+			this.isP3.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
 		}
 		else
 		{
-			((UnityEngine.SpriteRenderer)this.isP3.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = true;
+			this.isP3.GetComponent<UnityEngine.SpriteRenderer>().enabled = true;
 		}
 		if (this.pt3)
 		{

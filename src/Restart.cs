@@ -48,8 +48,8 @@ public class Restart : UnityEngine.MonoBehaviour
 		{
 			if (this.menu)
 			{
-				((UnityEngine.SpriteRenderer)this.gameObject.GetComponent(typeof(UnityEngine.SpriteRenderer))).enabled = false;
-				((UnityEngine.BoxCollider2D)this.gameObject.GetComponent(typeof(UnityEngine.BoxCollider2D))).enabled = false;
+				this.gameObject.GetComponent<UnityEngine.SpriteRenderer>().enabled = false;
+				this.gameObject.GetComponent<UnityEngine.BoxCollider2D>().enabled = false;
 				// The button hides and loses its collider first so it cannot be pressed again
 				// during the 1.5 second wait.
 				this.anim.SetBool("Start", true);

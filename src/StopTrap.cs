@@ -12,8 +12,8 @@ public class StopTrap : UnityEngine.MonoBehaviour
 	{
 		this.trap1.SetActive(true);
 		this.trap.SetActive(false);
-		UnityEngine.Object.Destroy(((Trap)this.trap.GetComponent(typeof(Trap))));
-		((StopTrap)this.trap.GetComponent(typeof(StopTrap))).enabled = true;
+		UnityEngine.Object.Destroy(this.trap.GetComponent<Trap>());
+		this.trap.GetComponent<StopTrap>().enabled = true;
 	}
 	
 	public virtual void Main()

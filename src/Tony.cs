@@ -13,7 +13,7 @@ public class Tony : UnityEngine.MonoBehaviour
 	{
 		if (other == this.George)
 		{
-			((PlayerController)this.gameObject.GetComponent(typeof(PlayerController))).enabled = false;
+			this.gameObject.GetComponent<PlayerController>().enabled = false;
 			this.anim.SetBool("Ground", false);
 			this.anim.SetBool("Ground2", true);
 		}
@@ -23,7 +23,7 @@ public class Tony : UnityEngine.MonoBehaviour
 	{
 		if (other == this.George)
 		{
-			((PlayerController)this.gameObject.GetComponent(typeof(PlayerController))).enabled = true;
+			this.gameObject.GetComponent<PlayerController>().enabled = true;
 			this.anim.SetBool("Ground", true);
 			this.anim.SetBool("Ground2", false);
 		}

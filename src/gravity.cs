@@ -19,7 +19,7 @@ public class gravity : MonoBehaviour
 	/// </summary>
 	public virtual	void  Update()
 	{
-		if ( ind ) ( ( Rigidbody2D )@object.GetComponent( typeof( Rigidbody2D ) ) ) .AddForce( ( ( Vector2 )( ( ( Transform )@object.GetComponent( typeof( Transform ) ) ).right * power ) ) ) ;
+		if ( ind ) @object.GetComponent<Rigidbody2D>().AddForce( @object.GetComponent<Transform>().right * power ) ;
 	}
 
 	public virtual	void  OnTriggerEnter2D( Collider2D other  )

@@ -29,32 +29,32 @@ public class ldina : MonoBehaviour
 	/// </summary>
 	public virtual	void  Update()
 	{
-		if ( hp == 75 ) ( ( SpriteRenderer )GO.GetComponent( typeof( SpriteRenderer ) ) ).sprite = ice1 ;
-		if ( hp == 50 ) ( ( SpriteRenderer )GO.GetComponent( typeof( SpriteRenderer ) ) ).sprite = ice2 ;
-		if ( hp == 25 ) ( ( SpriteRenderer )GO.GetComponent( typeof( SpriteRenderer ) ) ).sprite = ice3 ;
+		if ( hp == 75 ) GO.GetComponent<SpriteRenderer>().sprite = ice1 ;
+		if ( hp == 50 ) GO.GetComponent<SpriteRenderer>().sprite = ice2 ;
+		if ( hp == 25 ) GO.GetComponent<SpriteRenderer>().sprite = ice3 ;
 		if ( hp < 1 ) GameObject.Destroy( this.gameObject );
 	}
 
 	public virtual	void  OnTriggerEnter2D( Collider2D other  )
 	{
 		// A hit of 100 or more empties the full hp in one go.
-		if ( other == ( ( BoxCollider2D )player1.GetComponent( typeof( BoxCollider2D ) ) ) ) hp -= 100;
+		if ( other == player1.GetComponent<BoxCollider2D>() ) hp -= 100;
 		// Worked example: player2 entering alone takes hp from 100 to 75 and shows ice1. With WD
 		// true it also loses 100 more on the same entry.
-		if ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) hp -= 25;
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( other == player2.GetComponent<BoxCollider2D>() ) hp -= 25;
+		if ( ( other == player2.GetComponent<BoxCollider2D>() ) && ( player2.GetComponent<PD>().WD ) ) hp -= 100;
+		if ( ( other == player3.GetComponent<BoxCollider2D>() ) && ( player3.GetComponent<PD>().WD ) ) hp -= 100;
 	}
 
 public virtual	void  OnTriggerStay2D( Collider2D other  )
 	{
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
-		if ( ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
-		if ( ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).WD ) ) hp -= 100;
+		if ( ( other == player2.GetComponent<BoxCollider2D>() ) && ( player2.GetComponent<PD>().WD ) ) hp -= 100;
+		if ( ( other == player3.GetComponent<BoxCollider2D>() ) && ( player3.GetComponent<PD>().WD ) ) hp -= 100;
+		if ( ( ( other == player2.GetComponent<BoxCollider2D>() ) && ( player2.GetComponent<PD>().TD ) ) && ( player3.GetComponent<PD>().WD ) ) hp -= 100;
+		if ( ( ( other == player3.GetComponent<BoxCollider2D>() ) && ( player3.GetComponent<PD>().TD ) ) && ( player2.GetComponent<PD>().WD ) ) hp -= 100;
 		// Applied on every physics step: with TD true, 100 falls to 75 after five steps.
-		if ( ( other == ( ( BoxCollider2D )player3.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player3.GetComponent( typeof( PD ) ) ).TD ) ) hp -= ( 5 );
-		if ( ( other == ( ( BoxCollider2D )player2.GetComponent( typeof( BoxCollider2D ) ) ) ) && ( ( ( PD )player2.GetComponent( typeof( PD ) ) ).TD ) ) hp -= 5;
+		if ( ( other == player3.GetComponent<BoxCollider2D>() ) && ( player3.GetComponent<PD>().TD ) ) hp -= 5;
+		if ( ( other == player2.GetComponent<BoxCollider2D>() ) && ( player2.GetComponent<PD>().TD ) ) hp -= 5;
 	}
 	public virtual void Main() {}
 }

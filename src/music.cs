@@ -25,7 +25,7 @@ public class music : MonoBehaviour
 		// Any other object named "GameObject" is destroyed, so the surviving copy keeps playing.
 		p = GameObject.Find( "GameObject" );
 		if ( p == this.gameObject ) p = null;
-		GameObject.Destroy( ( UnityEngine.Object )p );
+		GameObject.Destroy( p );
 		// Music is silenced in scenes 1 to 10 and plays in scene 0 and scene 11 or higher.
 		if ( Application.loadedLevel < 11 &&  Application.loadedLevel != 0 ) SoundSource.enabled = false ;
 		else  SoundSource.enabled = true ;

@@ -24,10 +24,10 @@ public class tolchok : MonoBehaviour
 	public virtual	void  Update()
 	{
 		// t0 is true when any collider on the tolcat layers lies within groundRadius of ab.
-		t0 = ( bool )UnityEngine.Physics2D.OverlapCircle( ( ( Vector2 )ab.position ), groundRadius, ( int )tolcat );
-		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonL ) t = true ;
+		t0 = UnityEngine.Physics2D.OverlapCircle( ab.position, groundRadius, tolcat );
+		if ( Player.GetComponent<PlayerController>().buttonL ) t = true ;
 		else  t = false ;
-		if ( ( ( PlayerController )Player.GetComponent( typeof( PlayerController ) ) ).buttonR ) t1 = true ;
+		if ( Player.GetComponent<PlayerController>().buttonR ) t1 = true ;
 		else  t1 = false ;
 		// Each speed flag is set only while its button is held and t0 holds.
 		if ( t && t0 ) anim.SetBool( "Speed1", true ) ;
