@@ -86,14 +86,14 @@ using System.Collections;
 
 
 		// Abs lets a negative countdown format as a positive value, e.g. 125.7 seconds shows 2:05.
-		float mintext = Mathf.Abs(timer);
-		int seconds = (int)(mintext % 60);
-		int minutes = (int)(mintext / 60);
+		float totalSeconds = Mathf.Abs(timer);
+		int seconds = (int)(totalSeconds % 60);
+		int minutes = (int)(totalSeconds / 60);
 
 		string minutesout = string.Format("{0:0}:{1:00}",Mathf.Floor(minutes),seconds);
-		float mintext2 = Mathf.Abs(timer2);
-		int seconds2 = (int)(mintext2 % 60);
-		int minutes2 = (int)(mintext2 / 60);
+		float totalSeconds2 = Mathf.Abs(timer2);
+		int seconds2 = (int)(totalSeconds2 % 60);
+		int minutes2 = (int)(totalSeconds2 / 60);
 		
 		string minutesout2 = string.Format("{0:0}:{1:00}",Mathf.Floor(minutes2),seconds2);
 

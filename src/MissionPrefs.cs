@@ -94,8 +94,8 @@ public class MissionPrefs : UnityEngine.MonoBehaviour
 			}
 		}
 		// Key is "LevelStar" followed by Level, so Level 3 reads and writes "LevelStar3".
-		var i = UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level));
-		if (i < MaxStar)
+		var savedStars = UnityEngine.PlayerPrefs.GetInt(Boo.Lang.Runtime.RuntimeServices.op_Addition("LevelStar", this.Level));
+		if (savedStars < MaxStar)
 		{
 			if (this.gameObject.GetComponent<MissionManager>().end)
 			{

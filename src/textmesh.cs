@@ -11,10 +11,9 @@ public class textmesh : MonoBehaviour
 	{
 		// Color is a struct property, so it is copied, changed and assigned back. Alpha rises 0.07
 		// per frame, about 15 frames from 0 to 1.
-		var a = color.color.a + 0.07f;
-		var i = color.color;
-		i.a = a;
-		color.color = i;
+		var textColor = color.color;
+		textColor.a += 0.07f;
+		color.color = textColor;
 	}
 	public virtual void Main() {}
 }

@@ -15,24 +15,24 @@ public class tolchok : MonoBehaviour
 
 	public Animator anim;
 
-	private bool t0;
+	private bool touching;
 
-	private bool t;
+	private bool leftHeld;
 
-	private bool t1;
+	private bool rightHeld;
 
 	public virtual	void  Update()
 	{
-		// t0 is true when any collider on the tolcat layers lies within groundRadius of ab.
-		t0 = UnityEngine.Physics2D.OverlapCircle( ab.position, groundRadius, tolcat );
-		if ( Player.GetComponent<PlayerController>().buttonL ) t = true ;
-		else  t = false ;
-		if ( Player.GetComponent<PlayerController>().buttonR ) t1 = true ;
-		else  t1 = false ;
-		// Each speed flag is set only while its button is held and t0 holds.
-		if ( t && t0 ) anim.SetBool( "Speed1", true ) ;
+		// touching is true when any collider on the tolcat layers lies within groundRadius of ab.
+		touching = UnityEngine.Physics2D.OverlapCircle( ab.position, groundRadius, tolcat );
+		if ( Player.GetComponent<PlayerController>().buttonL ) leftHeld = true ;
+		else  leftHeld = false ;
+		if ( Player.GetComponent<PlayerController>().buttonR ) rightHeld = true ;
+		else  rightHeld = false ;
+		// Each speed flag is set only while its button is held and touching holds.
+		if ( leftHeld && touching ) anim.SetBool( "Speed1", true ) ;
 		else  anim.SetBool( "Speed1", false ) ;
-		if ( t1 && t0 ) anim.SetBool( "Speed2", true ) ;
+		if ( rightHeld && touching ) anim.SetBool( "Speed2", true ) ;
 		else  anim.SetBool( "Speed2", false ) ;
 
 	}
